@@ -29,7 +29,7 @@ namespace WindowsFormsApplication1
 
 	        base.OnPaint(e);
         }
-        private System.Drawing.Image myImage = System.Drawing.Image.FromFile("..\\..\\..\\..\\monkey-red.bmp");
+        private System.Drawing.Image myImage = System.Drawing.Image.FromFile("../../../../monkey-red.bmp");
         private int monkeyX = 200, monkeyY = 70;
             
         private void OnTick(object sender, System.EventArgs e)
